@@ -6,6 +6,11 @@ namespace CAOLib
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    [ComImport, Guid("3DC12940-6C7B-43E4-B375-136C3E6E7E3A"), CoClass(typeof(CaoVariableClass))]
+    public interface CaoVariable : ICaoVariable
+    {
+    }
+
     /// <summary>
     /// DefaultMember("Value") lets late-bound callers read or write the variable without naming the
     /// property.
@@ -19,6 +24,11 @@ namespace CAOLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 1), DispId(1)]
         public virtual extern void _PutIndex([In] int newVal);
+    }
+
+    [ComImport, Guid("8D392E7A-EB9E-46EF-86C6-8E7ACD0ECEAB"), CoClass(typeof(CaoVariablesClass))]
+    public interface CaoVariables : ICaoVariables
+    {
     }
 
     /// <summary>
@@ -62,6 +72,11 @@ namespace CAOLib
         public virtual extern bool IsMember([MarshalAs(UnmanagedType.Struct), In] object Index);
     }
 
+    [ComImport, Guid("0ED07C17-B078-40CF-9B0F-3A4974DE55E5"), CoClass(typeof(CaoWorkspaceClass))]
+    public interface CaoWorkspace : ICaoWorkspace
+    {
+    }
+
     [StructLayout(LayoutKind.Sequential), ClassInterface(ClassInterfaceType.None), Guid("22FC99B8-9C3A-48C9-9F4D-8EEE16ED365A"), TypeLibType((short) 2), ComImport]
     public class CaoWorkspaceClass : ICaoWorkspace, CaoWorkspace
     {
@@ -79,6 +94,11 @@ namespace CAOLib
         public virtual extern CaoController AddController([MarshalAs(UnmanagedType.BStr), In] string bstrController, [MarshalAs(UnmanagedType.BStr), In] string bstrProvider, [MarshalAs(UnmanagedType.BStr), In, Optional] string bstrMachine, [MarshalAs(UnmanagedType.BStr), Optional, In] string bstrOption);
         [DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object Execute([MarshalAs(UnmanagedType.BStr), In] string bstrCommand, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vntParam);
+    }
+
+    [ComImport, Guid("8DCDFB4E-CF07-47CA-895F-DB1D5AFA8F74"), CoClass(typeof(CaoWorkspacesClass))]
+    public interface CaoWorkspaces : ICaoWorkspaces
+    {
     }
 
     [StructLayout(LayoutKind.Sequential), ClassInterface(ClassInterfaceType.None), DefaultMember("Item"), Guid("F7430785-4EC2-4193-8552-F5CB2D6BE732"), TypeLibType((short) 2), ComImport]
@@ -103,6 +123,11 @@ namespace CAOLib
         public virtual extern void Clear();
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool IsMember([In, MarshalAs(UnmanagedType.Struct)] object Index);
+    }
+
+    [ComImport, Guid("2B27BCBF-C3C2-45DD-BA66-8AC0FA898C1C"), CoClass(typeof(EventSinkClass))]
+    public interface EventSink : IEventSink
+    {
     }
 
     [StructLayout(LayoutKind.Sequential), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2), Guid("12654E13-F7BC-4F1A-831D-A7A93E733CB7"), ComImport]

@@ -100,6 +100,11 @@ namespace CAOLib {
         void ExecuteComplete([System.Runtime.InteropServices.In] int lID);
     }
 
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_ICaoCommandsEvents), typeof(_ICaoCommandsEvents_EventProvider)), System.Runtime.InteropServices.ComVisible(false), System.Runtime.InteropServices.TypeLibType((short)16)]
+    public interface _ICaoCommandsEvents_Event {
+        event _ICaoCommandsEvents_ExecuteCompleteEventHandler ExecuteComplete;
+    }
+
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _ICaoControllerEvents_OnMessageEventHandler([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In] CaoMessage pICaoMess);
 
@@ -111,5 +116,10 @@ namespace CAOLib {
     public interface _ICaoControllerEvents {
         [System.Runtime.InteropServices.DispId(1), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void OnMessage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In] CaoMessage pICaoMess);
+    }
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_ICaoControllerEvents), typeof(_ICaoControllerEvents_EventProvider)), System.Runtime.InteropServices.ComVisible(false), System.Runtime.InteropServices.TypeLibType((short)16)]
+    public interface _ICaoControllerEvents_Event {
+        event _ICaoControllerEvents_OnMessageEventHandler OnMessage;
     }
 }

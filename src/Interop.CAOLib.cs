@@ -8,6 +8,13 @@ namespace CAOLib
     using System.Reflection;
     using System.Runtime.CompilerServices;
 
+    [CoClass(typeof(CaoCommandClass))]
+    [Guid("3DA3B42D-EA6A-468B-A57F-C375DEFD11E9")]
+    [ComImport()]
+    public interface CaoCommand : ICaoCommand
+    {
+    }
+
     [TypeLibType(((short)(2)))]
     [Guid("9289DBE4-ADEC-4001-9CF0-C58C756B2E79")]
     [ClassInterface(((short)(0)))]
@@ -27,6 +34,13 @@ namespace CAOLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(13)]
         public virtual extern void Execute([In()] int lMode=0);
+    }
+
+    [CoClass(typeof(CaoCommandsClass))]
+    [Guid("480CA4D6-ADCB-4CB4-812B-7E41BE891E03")]
+    [ComImport()]
+    public interface CaoCommands : ICaoCommands, _ICaoCommandsEvents_Event
+    {
     }
 
     [TypeLibType(((short)(2)))]
@@ -67,6 +81,15 @@ namespace CAOLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(5)]
         public virtual extern bool IsMember([In()] [MarshalAs(UnmanagedType.Struct)] object Index);
+        
+        public virtual extern event _ICaoCommandsEvents_ExecuteCompleteEventHandler ExecuteComplete;
+    }
+
+    [CoClass(typeof(CaoControllerClass))]
+    [Guid("C94E794F-EC5B-43F2-879F-777A49E7305B")]
+    [ComImport()]
+    public interface CaoController : ICaoController, _ICaoControllerEvents_Event
+    {
     }
 
     [TypeLibType(((short)(2)))]
@@ -158,6 +181,15 @@ namespace CAOLib
         [DispId(27)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CaoMessage GetMessage();
+        
+        public virtual extern event _ICaoControllerEvents_OnMessageEventHandler OnMessage;
+    }
+
+    [CoClass(typeof(CaoControllersClass))]
+    [Guid("474B2753-9F06-41E0-840B-1F26B1AC1C2C")]
+    [ComImport()]
+    public interface CaoControllers : ICaoControllers
+    {
     }
 
     [ClassInterface(((short)(0)))]
@@ -199,6 +231,13 @@ namespace CAOLib
         public virtual extern bool IsMember([In()] [MarshalAs(UnmanagedType.Struct)] object Index);
     }
 
+    [CoClass(typeof(CaoEngineStatusClass))]
+    [Guid("9B77D6E0-B941-4513-8A63-08C59C992991")]
+    [ComImport()]
+    public interface CaoEngineStatus : ICaoEngineStatus
+    {
+    }
+
     [ClassInterface(((short)(0)))]
     [TypeLibType(((short)(2)))]
     [Guid("F5E9B29C-E1D6-4F78-AC18-A85AE49DBBB2")]
@@ -214,6 +253,13 @@ namespace CAOLib
         [DispId(5)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_Values([In()] [MarshalAs(UnmanagedType.Struct)] object vntName);
+    }
+
+    [CoClass(typeof(CaoEngineClass))]
+    [Guid("5ACFD9FE-41F0-43F6-A0D6-C10C079315FC")]
+    [ComImport()]
+    public interface CaoEngine : ICaoEngine
+    {
     }
 
     [ClassInterface(((short)(0)))]
