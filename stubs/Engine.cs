@@ -20,12 +20,6 @@ namespace CAOLib.Stubs
             this.Record("AddWorkspace", bstrName, bstrOption);
             return new Workspace(bstrName);
         }
-
-        public object Execute(string bstrCommand, object vntParam)
-        {
-            this.Record("Execute", bstrCommand, vntParam);
-            return vntParam;
-        }
     }
 
     [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
@@ -35,21 +29,10 @@ namespace CAOLib.Stubs
         {
         }
 
-        public void _PutIndex(int newVal)
-        {
-            this.Record("_PutIndex", newVal);
-        }
-
         public CaoController AddController(string bstrController, string bstrProvider, string bstrMachine, string bstrOption)
         {
             this.Record("AddController", bstrController, bstrProvider, bstrMachine, bstrOption);
             return new Controller(bstrController, bstrProvider, bstrMachine, bstrOption);
-        }
-
-        public object Execute(string bstrCommand, object vntParam)
-        {
-            this.Record("Execute", bstrCommand, vntParam);
-            return vntParam;
         }
     }
 
@@ -107,11 +90,6 @@ namespace CAOLib.Stubs
             }
             this.Events.Fire<_ICaoControllerEvents>(sink => sink.OnMessage(message));
             return message;
-        }
-
-        public void _PutIndex(int newVal)
-        {
-            this.Record("_PutIndex", newVal);
         }
 
         public object get_FileNames(string bstrOption)
@@ -180,12 +158,6 @@ namespace CAOLib.Stubs
             return List(this.commands, new Command(bstrName, null));
         }
 
-        public object Execute(string bstrCommand, object vntParam)
-        {
-            this.Record("Execute", bstrCommand, vntParam);
-            return vntParam;
-        }
-
         public CaoMessage GetMessage()
         {
             this.Record("GetMessage");
@@ -213,6 +185,17 @@ namespace CAOLib.Stubs
                 list.Add(item);
             }
             return item;
+        }
+
+        internal static void Unlist(List<StandIn> list, StandIn item)
+        {
+            if (list != null)
+            {
+                lock (list)
+                {
+                    list.Remove(item);
+                }
+            }
         }
 
         internal static string[] Names(List<StandIn> list)

@@ -12,8 +12,6 @@ namespace CAOLib.Stubs
         {
         }
 
-        public void _PutIndex(int newVal) { this.Record("_PutIndex", newVal); }
-
         public void Accelerate(int lAxis, float fAccel, float fDecel) { this.Record("Accelerate", lAxis, fAccel, fDecel); }
 
         public CaoVariable AddVariable(string bstrName, string bstrOption)
@@ -27,12 +25,6 @@ namespace CAOLib.Stubs
         public void Chuck(string bstrOption) { this.Record("Chuck", bstrOption); }
 
         public void Drive(int lNo, float fMov, string bstrOpt) { this.Record("Drive", lNo, fMov, bstrOpt); }
-
-        public object Execute(string bstrCommand, object vntParam)
-        {
-            this.Record("Execute", bstrCommand, vntParam);
-            return vntParam;
-        }
 
         public void GoHome() { this.Record("GoHome"); }
 
@@ -64,8 +56,6 @@ namespace CAOLib.Stubs
             this.owner = owner;
         }
 
-        public void _PutIndex(int newVal) { this.Record("_PutIndex", newVal); }
-
         public CaoVariable AddVariable(string bstrName, string bstrOption)
         {
             this.Record("AddVariable", bstrName, bstrOption);
@@ -75,16 +65,7 @@ namespace CAOLib.Stubs
         public void Delete(string bstrOption)
         {
             this.Record("Delete", bstrOption);
-            if (this.owner != null)
-            {
-                lock (this.owner) this.owner.Remove(this);
-            }
-        }
-
-        public object Execute(string bstrCommand, object vntParam)
-        {
-            this.Record("Execute", bstrCommand, vntParam);
-            return vntParam;
+            Controller.Unlist(this.owner, this);
         }
 
         public void Start(int lMode, string bstrOption) { this.Record("Start", lMode, bstrOption); }
@@ -106,8 +87,6 @@ namespace CAOLib.Stubs
         {
             this.owner = owner;
         }
-
-        public void _PutIndex(int newVal) { this.Record("_PutIndex", newVal); }
 
         public object get_VariableNames(string bstrOption)
         {
@@ -139,16 +118,7 @@ namespace CAOLib.Stubs
         public void Delete(string bstrOption)
         {
             this.Record("Delete", bstrOption);
-            if (this.owner != null)
-            {
-                lock (this.owner) this.owner.Remove(this);
-            }
-        }
-
-        public object Execute(string bstrCommand, object vntParam)
-        {
-            this.Record("Execute", bstrCommand, vntParam);
-            return vntParam;
+            Controller.Unlist(this.owner, this);
         }
 
         public void Move(string bstrName, string bstrOption)
@@ -170,8 +140,6 @@ namespace CAOLib.Stubs
         public Variable(string name) : base(name)
         {
         }
-
-        public void _PutIndex(int newVal) { this.Record("_PutIndex", newVal); }
     }
 
     [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
@@ -181,18 +149,10 @@ namespace CAOLib.Stubs
         {
         }
 
-        public void _PutIndex(int newVal) { this.Record("_PutIndex", newVal); }
-
         public CaoVariable AddVariable(string bstrName, string bstrOption)
         {
             this.Record("AddVariable", bstrName, bstrOption);
             return new Variable(bstrName);
-        }
-
-        public object Execute(string bstrCommand, object vntParam)
-        {
-            this.Record("Execute", bstrCommand, vntParam);
-            return vntParam;
         }
     }
 
@@ -208,8 +168,6 @@ namespace CAOLib.Stubs
         {
             this.owner = owner;
         }
-
-        public void _PutIndex(int newVal) { this.Record("_PutIndex", newVal); }
 
         public void Cancel() { this.Record("Cancel"); }
 

@@ -77,6 +77,20 @@ namespace CAOLib.Stubs
         }
 
         /// <summary>
+        /// Execute, on every object that has it, records the call and gives back its parameter.
+        /// </summary>
+        public object Execute(string bstrCommand, object vntParam)
+        {
+            this.Record("Execute", bstrCommand, vntParam);
+            return vntParam;
+        }
+
+        public void _PutIndex(int newVal)
+        {
+            this.Record("_PutIndex", newVal);
+        }
+
+        /// <summary>
         /// The stand-in object itself: a COM object made with `new` is unwrapped to the stand-in
         /// behind it, any other object is given back as it is.
         /// </summary>
