@@ -189,10 +189,7 @@ namespace CAOLib.Stubs
     {
         public Message(object data) : base(Format(data))
         {
-            this.Data = data;
         }
-
-        public object Data { get; }
 
         public void Clear() { this.Record("Clear"); }
 
