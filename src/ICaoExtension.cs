@@ -27,6 +27,6 @@ namespace CAOLib
         /// </summary>
         [return: MarshalAs(UnmanagedType.Struct)]
         [DispId(11), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        object Execute([In, MarshalAs(UnmanagedType.BStr)] string bstrCommand, [In, MarshalAs(UnmanagedType.Struct), Optional, DefaultParameterValue(null)] object vntParam);
+        object Execute([In, MarshalAs(UnmanagedType.BStr)] string bstrCommand, [In, MarshalAs(UnmanagedType.Struct), Optional] object vntParam);
     }
 }

@@ -40,7 +40,7 @@ namespace CAOLib
         void Delete([In, Optional, MarshalAs(UnmanagedType.BStr), DefaultParameterValue(null)] string bstrOption);
         [return: MarshalAs(UnmanagedType.Struct)]
         [DispId(0x16), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        object Execute([In, MarshalAs(UnmanagedType.BStr)] string bstrCommand, [In, MarshalAs(UnmanagedType.Struct), Optional, DefaultParameterValue(null)] object vntParam);
+        object Execute([In, MarshalAs(UnmanagedType.BStr)] string bstrCommand, [In, MarshalAs(UnmanagedType.Struct), Optional] object vntParam);
         [DispId(0x17)]
         void Move([In, MarshalAs(UnmanagedType.BStr)] string bstrName, [In, MarshalAs(UnmanagedType.BStr), Optional, DefaultParameterValue(null)] string bstrOption);
         /// <summary>

@@ -32,7 +32,7 @@ namespace CAOLib
         void Drive([In] int lNo, [In] float fMov, [In, Optional, MarshalAs(UnmanagedType.BStr), DefaultParameterValue(null)] string bstrOpt);
         [return: MarshalAs(UnmanagedType.Struct)]
         [DispId(15), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        object Execute([MarshalAs(UnmanagedType.BStr), In] string bstrCommand, [MarshalAs(UnmanagedType.Struct), In, Optional, DefaultParameterValue(null)] object vntParam);
+        object Execute([MarshalAs(UnmanagedType.BStr), In] string bstrCommand, [MarshalAs(UnmanagedType.Struct), In, Optional] object vntParam);
         [DispId(0x10)]
         void GoHome();
         [DispId(0x11)]

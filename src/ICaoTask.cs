@@ -22,7 +22,7 @@ namespace CAOLib
         /// </summary>
         [return: MarshalAs(UnmanagedType.Struct)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xd)]
-        object Execute([MarshalAs(UnmanagedType.BStr), In] string bstrCommand, [MarshalAs(UnmanagedType.Struct), In, Optional, DefaultParameterValue(null)] object vntParam);
+        object Execute([MarshalAs(UnmanagedType.BStr), In] string bstrCommand, [MarshalAs(UnmanagedType.Struct), In, Optional] object vntParam);
         /// <summary>
         /// lMode defaults to 0 when left out; the option string defaults to null.
         /// </summary>

@@ -86,6 +86,7 @@ namespace CAOLib.Tests
             Assert.Equal(
                 new[] { "Move(1, P1, Speed=50)", "Rotate([0, 0, 1], 90, P0, null)", "Drive(3, 10.5, null)", "Speed(-1, 80)", "Accelerate(-1, 50, 0)", "Change(Tool1)", "Chuck(null)", "Unchuck(null)", "Hold(null)", "Unhold(null)", "Halt(Now)", "GoHome()" },
                 Calls(robot));
+            Assert.Same(Type.Missing, robot.Execute("Reset"));
         }
 
         [Fact]
@@ -98,6 +99,7 @@ namespace CAOLib.Tests
             task.Delete();
 
             Assert.Equal(new[] { "Start(1, Cycle)", "Stop(0, null)", "Delete(null)" }, Calls(task));
+            Assert.Same(Type.Missing, task.Execute("GetStatus"));
             Assert.Empty((string[])controller.get_TaskNames());
         }
 
@@ -112,6 +114,7 @@ namespace CAOLib.Tests
 
             Assert.Equal(new[] { "Pro3.pcs", "Pro2.pcs" }, (string[])controller.get_FileNames());
             Assert.Equal("Mode=Check", file.Run("Mode=Check"));
+            Assert.Same(Type.Missing, file.Execute("Check"));
         }
 
         [Fact]
@@ -139,7 +142,8 @@ namespace CAOLib.Tests
             CaoExtension extension = new CaoExtension();
 
             Assert.Equal(2, extension.Execute("Open", 2));
-            Assert.Equal(new[] { "Execute(Open, 2)" }, Calls(extension));
+            Assert.Same(Type.Missing, extension.Execute("Close"));
+            Assert.Equal(new[] { "Execute(Open, 2)", "Execute(Close, missing)" }, Calls(extension));
         }
 
         [Fact]
